@@ -76,6 +76,22 @@ namespace Dorlalix.P5.Adhoc.Kernel.Impl {
     public override DataFormat[] GetSupportedFormats() {
       return this.supportedFormats;
     }
+    
+    public AdhocMetabaseConnection GetConnection() {
+      return this.connection;
+    }
+    
+    public void SetConnection(AdhocMetabaseConnection connection) {
+      this.connection = connection;
+    }
+    
+    public string GetMetabaseObjectId() {
+      return this.metabaseObjectId;
+    }
+    
+    public void SetMetabaseObjectId(string metabaseObjectId) {
+      this.metabaseObjectId = metabaseObjectId;
+    }
   }
   
   public sealed unsafe class AdhocP5DataSourceSerializer {
