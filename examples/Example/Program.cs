@@ -1,6 +1,7 @@
 namespace Dorlalix.P5.Adhoc.Kernel.Example {
   using System;
   using System.Collections.Generic;
+  using System.IO;
   using System.Linq;
   using System.Xml;
   using Dorlalix.P5.Adhoc.Kernel.Impl;
@@ -47,7 +48,10 @@ namespace Dorlalix.P5.Adhoc.Kernel.Example {
         doc.Load(args[0]);
         List<IAdhocReferenceResolver> unresolved = new List<IAdhocReferenceResolver>();
         foreach (XmlElement xml in doc.DocumentElement.ChildNodes.OfType<XmlElement>()) {
-          IAdhocDataSourceDeSerializer ds = deSerializers.First(d => d.IsMyDataSourceDefinition(xml));
+          IAdhocDataSourceDeSerializer ds = deSerializers.FirstOrDefault(d => d.IsMyDataSourceDefinition(xml));
+          if ((ds == null)) {
+            AdhocError.Throw("Unknown data source element", xml.Name);
+          }
           dataSources.Add(ds.DeSerializeDataSource(xml, unresolved));
         }
         unresolved.ForEach(r => r.ResolveReference(holder));
@@ -71,7 +75,7 @@ namespace Dorlalix.P5.Adhoc.Kernel.Example {
         }
         Console.WriteLine();
       }
-      catch (Exception e) when (e is AdhocError || e is XmlException) {
+      catch (Exception e) when (e is AdhocError || e is XmlException || e is IOException) {
         Console.Error.WriteLine(e.Message);
         return 1;
       }
