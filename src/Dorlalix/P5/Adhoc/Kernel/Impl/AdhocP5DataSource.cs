@@ -34,16 +34,15 @@ namespace Dorlalix.P5.Adhoc.Kernel.Impl {
     }
     
     private void ReleaseUnmanaged() {
-      AdhocMetabaseAccessor* tempVar0 = this.metabaseAccessor;
-      if ((tempVar0 != null)) {
+      AdhocMetabaseAccessor* p = this.metabaseAccessor;
+      if ((p != null)) {
         // Copying the pointer into a local before freeing lets the field be cleared right after
         // delete, so a second Dispose or the finalizer sees null and does not free the accessor
         // twice.
-        AdhocMetabaseAccessor* p = tempVar0;
         // The accessor is released through the repository before its native memory is deleted;
         // deleting first would hand a freed pointer to ReleaseMetabaseAccessor.
         Module1.ReleaseMetabaseAccessor(p);
-        Module1.delete((void*)p);
+        Module1.delete(p);
         this.metabaseAccessor = null;
       }
     }
@@ -66,11 +65,9 @@ namespace Dorlalix.P5.Adhoc.Kernel.Impl {
     }
     
     public sealed override void Dispose() {
-      {
-        this.Dispose(true);
-        // After an explicit Dispose the finalizer has nothing left to free, so it is suppressed.
-        GC.SuppressFinalize(this);
-      }
+      this.Dispose(true);
+      // After an explicit Dispose the finalizer has nothing left to free, so it is suppressed.
+      GC.SuppressFinalize(this);
     }
     
     public override DataFormat[] GetSupportedFormats() {
@@ -94,7 +91,7 @@ namespace Dorlalix.P5.Adhoc.Kernel.Impl {
     }
   }
   
-  public sealed unsafe class AdhocP5DataSourceSerializer {
+  public sealed class AdhocP5DataSourceSerializer {
     
     private AdhocP5DataSource dataSource;
     
@@ -130,7 +127,7 @@ namespace Dorlalix.P5.Adhoc.Kernel.Impl {
     }
   }
   
-  public sealed unsafe class AdhocP5DataSourceDeSerializer {
+  public sealed class AdhocP5DataSourceDeSerializer {
     
     private AdhocP5DataSource dataSource;
     
@@ -202,25 +199,23 @@ namespace Dorlalix.P5.Adhoc.Kernel.Impl {
   using Dorlalix.P5.Utils.Xml;
   using Dorlalix.P5.Adhoc.Kernel.Intf;
   
-  public sealed unsafe class P5ExpReportDeSerializer : IAdhocDataSourceDeSerializer {
+  public sealed class P5ExpReportDeSerializer : IAdhocDataSourceDeSerializer {
     
     public bool IsMyDataSourceDefinition(XmlElement xml) {
-      XmlBrowser _tmp_var_0 = new XmlBrowser(xml);
       // Matches on the element name only; it must match the name SerializeDataSource writes as the
       // child element.
-      return ((_tmp_var_0.GetCurrentElementName() == "P5ExpressReportDataSource"));
+      return ((new XmlBrowser(xml).GetCurrentElementName() == "P5ExpressReportDataSource"));
     }
     
     public P5AdhocDataSource DeSerializeDataSource(XmlElement xml, List<IAdhocReferenceResolver> unresolvedReferences) {
       P5ExpReportDataSource ds = new P5ExpReportDataSource();
-      XmlBrowser xb = new XmlBrowser(xml);
       AdhocP5DataSourceDeSerializer ss = new AdhocP5DataSourceDeSerializer(ds, "P5ExpressReportDataSource", unresolvedReferences);
       ss.DeSerialize(xml);
       return ds;
     }
   }
   
-  public sealed unsafe class P5ExpReportSerializer : IAdhocDataSourceSerializer {
+  public sealed class P5ExpReportSerializer : IAdhocDataSourceSerializer {
     
     public bool IsMyDataSource(P5AdhocDataSource dataSource) {
       // An exact type check, so subclasses of P5ExpReportDataSource are not claimed by this
@@ -251,7 +246,7 @@ namespace Dorlalix.P5.Adhoc.Kernel.Impl {
   /// Deferred link from a loaded data source to its connection, run after all connections are
   /// loaded.
   /// </summary>
-  public unsafe class MetabaseConnectionRefResolver : IAdhocReferenceResolver {
+  public class MetabaseConnectionRefResolver : IAdhocReferenceResolver {
     
     private AdhocP5DataSource dataSource;
     
@@ -283,7 +278,6 @@ namespace Dorlalix.P5.Adhoc.Kernel.Impl {
     
     public P5AdhocDataSource DeSerializeDataSource(XmlElement xml, List<IAdhocReferenceResolver> unresolvedReferences) {
       P5SqlDataSource ds = new P5SqlDataSource();
-      XmlBrowser xb = new XmlBrowser(xml);
       AdhocP5DataSourceDeSerializer ss = new AdhocP5DataSourceDeSerializer(ds, "P5SqlDataSource", unresolvedReferences);
       ss.DeSerialize(xml);
       return ds;
@@ -309,23 +303,21 @@ namespace Dorlalix.P5.Adhoc.Kernel.Impl {
     }
   }
   
-  public sealed unsafe class P5ProcReportDSDeSerializer : IAdhocDataSourceDeSerializer {
+  public sealed class P5ProcReportDSDeSerializer : IAdhocDataSourceDeSerializer {
     
     public bool IsMyDataSourceDefinition(XmlElement xml) {
-      XmlBrowser _tmp_var_0 = new XmlBrowser(xml);
-      return ((_tmp_var_0.GetCurrentElementName() == "P5ProceduralReportDataSource"));
+      return ((new XmlBrowser(xml).GetCurrentElementName() == "P5ProceduralReportDataSource"));
     }
     
     public P5AdhocDataSource DeSerializeDataSource(XmlElement xml, List<IAdhocReferenceResolver> unresolvedReferences) {
       P5ProcReportDataSource ds = new P5ProcReportDataSource();
-      XmlBrowser xb = new XmlBrowser(xml);
       AdhocP5DataSourceDeSerializer ss = new AdhocP5DataSourceDeSerializer(ds, "P5ProceduralReportDataSource", unresolvedReferences);
       ss.DeSerialize(xml);
       return ds;
     }
   }
   
-  public sealed unsafe class P5ProcReportDSSerializer : IAdhocDataSourceSerializer {
+  public sealed class P5ProcReportDSSerializer : IAdhocDataSourceSerializer {
     
     public bool IsMyDataSource(P5AdhocDataSource dataSource) {
       return ((typeof(P5ProcReportDataSource) == dataSource.GetType()));
@@ -351,7 +343,7 @@ namespace Dorlalix.P5.Adhoc.Kernel.Impl.Interop {
   
   using P5.Adhoc.Kernel.Intf;
   
-  public unsafe class AdhocReport {
+  public class AdhocReport {
   }
 }
 namespace Dorlalix.P5.Adhoc.Kernel.Impl {
@@ -363,9 +355,9 @@ namespace Dorlalix.P5.Adhoc.Kernel.Impl {
   
   using P5.Adhoc.Kernel.Intf;
   
-  public unsafe class P5AdhocErrorMessages : IErrorMessageTranslator {
+  public class P5AdhocErrorMessages : IErrorMessageTranslator {
   }
   
-  public unsafe class P5AdhocXmlErrorMessages : IErrorMessageTranslator {
+  public class P5AdhocXmlErrorMessages : IErrorMessageTranslator {
   }
 }
