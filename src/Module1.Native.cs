@@ -8,11 +8,11 @@ using Dorlalix.P5.Adhoc.Kernel.Impl;
 
 internal unsafe partial class Module1
 {
-	internal static delegate*<void>* ll;
+	internal static delegate*<void>* __onexitbegin_m;
 
-	internal static delegate*<void>* lm;
+	internal static delegate*<void>* __onexitend_m;
 
-	internal static uint lk;
+	internal static uint __exit_list_size;
 
 	internal static bool ExitCallbackPending;
 
@@ -30,35 +30,35 @@ internal unsafe partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern bool ana();
+	public static extern bool HasExitCallbacks();
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern bool anb();
+	public static extern bool HasNativeStartup();
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void ane();
+	public static extern void InitializeDefaultAppDomain();
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void ans(LanguageSupport* p0);
+	public static extern void InitializeNativeModule(LanguageSupport* p0);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void anv();
+	public static extern void RunFinalNativeTeardown();
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void aoo(object p0);
+	public static extern void SetLockObject(object p0);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern object aop();
+	public static extern object GetLockObject();
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void aoq();
+	public static extern void DestroyLockObject();
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -74,177 +74,177 @@ internal unsafe partial class Module1
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void bse();
+	public static extern void RunNativeExit();
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void ape(CoAdhocDataSources* p0);
+	public static extern void DestroyCoAdhocDataSources(CoAdhocDataSources* p0);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int aus(DataSourcePtr* p0, CoAdhocOracleDataSource* p1);
+	public static extern int QueryInterface(DataSourcePtr* p0, CoAdhocOracleDataSource* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int auu(DataSourcePtr* p0, CoAdhocExpReportDataSource* p1);
+	public static extern int QueryInterface(DataSourcePtr* p0, CoAdhocExpReportDataSource* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int auw(DataSourcePtr* p0, CoAdhocProcReportDataSource* p1);
+	public static extern int QueryInterface(DataSourcePtr* p0, CoAdhocProcReportDataSource* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int auy(DataSourcePtr* p0, CoAdhocP5SqlDataSource* p1);
+	public static extern int QueryInterface(DataSourcePtr* p0, CoAdhocP5SqlDataSource* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int avc(ConnectionPtr* p0, CoAdhocOracleConnection* p1);
+	public static extern int QueryInterface(ConnectionPtr* p0, CoAdhocOracleConnection* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int ave(ConnectionPtr* p0, CoAdhocMetabaseConnection* p1);
+	public static extern int QueryInterface(ConnectionPtr* p0, CoAdhocMetabaseConnection* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int avf(XmlElementPtr* p0, IUnknown* p1);
+	public static extern int QueryInterface(XmlElementPtr* p0, IUnknown* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int avg(MetabaseObjectPtr* p0, AdHocDataSourcesMetabase* p1);
+	public static extern int QueryInterface(MetabaseObjectPtr* p0, AdHocDataSourcesMetabase* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int avi(ComObjectPtr* p0, ComAggDataSources* p1);
+	public static extern int QueryInterface(ComObjectPtr* p0, ComAggDataSources* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int avj(ComObjectPtr* p0, ComDataSources* p1);
+	public static extern int QueryInterface(ComObjectPtr* p0, ComDataSources* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void ayr(bsc_StringMap* p0);
+	public static extern void DestroyStringMap(bsc_StringMap* p0);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void ayy(bsc_ColumnMap* p0);
+	public static extern void DestroyColumnMap(bsc_ColumnMap* p0);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void aze(bsc_SubTotalColumnMap* p0);
+	public static extern void DestroySubTotalColumnMap(bsc_SubTotalColumnMap* p0);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void bbd(StringMapTree._Node* p0);
+	public static extern void DestroyStringMapValue(StringMapTree._Node* p0);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bbf(MetabaseConnectionPtr* p0, CoAdhocMetabaseConnection* p1);
+	public static extern int QueryInterface(MetabaseConnectionPtr* p0, CoAdhocMetabaseConnection* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bbg(ComObjectPtr* p0, ComAggMsSqlConnection* p1);
+	public static extern int QueryInterface(ComObjectPtr* p0, ComAggMsSqlConnection* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bbj(_bstr_t* p0, _bstr_t* p1);
+	public static extern int CompareBstr(_bstr_t* p0, _bstr_t* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern AdhocMetabaseAccessorImpl.Impl* bdo(AdhocMetabaseAccessorImpl.Impl* p0, AdhocMetabaseConnection p1);
+	public static extern AdhocMetabaseAccessorImpl.Impl* ConstructAccessorImpl(AdhocMetabaseAccessorImpl.Impl* p0, AdhocMetabaseConnection p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void bdp(AdhocMetabaseAccessorImpl.Impl* p0);
+	public static extern void DestroyAccessorImpl(AdhocMetabaseAccessorImpl.Impl* p0);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bfo(ComObjectPtr* p0, ComP5SqlDataSource* p1);
+	public static extern int QueryInterface(ComObjectPtr* p0, ComP5SqlDataSource* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bgf(MsSqlConnectionPtr* p0, CoAdhocMsSqlConnection* p1);
+	public static extern int QueryInterface(MsSqlConnectionPtr* p0, CoAdhocMsSqlConnection* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bgg(ComObjectPtr* p0, ComAggMetabaseConnection* p1);
+	public static extern int QueryInterface(ComObjectPtr* p0, ComAggMetabaseConnection* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bgr(ComObjectPtr* p0, ComAggP5SqlDataSource* p1);
+	public static extern int QueryInterface(ComObjectPtr* p0, ComAggP5SqlDataSource* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bhi(OracleConnectionPtr* p0, CoAdhocOracleConnection* p1);
+	public static extern int QueryInterface(OracleConnectionPtr* p0, CoAdhocOracleConnection* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bhj(ComObjectPtr* p0, ComMetabaseConnection* p1);
+	public static extern int QueryInterface(ComObjectPtr* p0, ComMetabaseConnection* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bhy(ComObjectPtr* p0, ComAggOracleConnection* p1);
+	public static extern int QueryInterface(ComObjectPtr* p0, ComAggOracleConnection* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bje(ComObjectPtr* p0, ComMsSqlConnection* p1);
+	public static extern int QueryInterface(ComObjectPtr* p0, ComMsSqlConnection* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void bjl(IAdHocReportImpl* p0);
+	public static extern void DestroyAdHocReportImpl(IAdHocReportImpl* p0);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void blp(StdPointerList* p0);
+	public static extern void DestroyStdList(StdPointerList* p0);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bnm(DataSourcesPtr* p0, CoAdhocDataSources* p1);
+	public static extern int QueryInterface(DataSourcesPtr* p0, CoAdhocDataSources* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bno(ThemesPtr* p0, CoAdhocThemes* p1);
+	public static extern int QueryInterface(ThemesPtr* p0, CoAdhocThemes* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bnq(ThemePtr* p0, CoAdhocTheme* p1);
+	public static extern int QueryInterface(ThemePtr* p0, CoAdhocTheme* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bns(MetabaseObjectPtr* p0, AdHocReportMetabase* p1);
+	public static extern int QueryInterface(MetabaseObjectPtr* p0, AdHocReportMetabase* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bnv(ComObjectPtr* p0, ComAggProcReportDataSource* p1);
+	public static extern int QueryInterface(ComObjectPtr* p0, ComAggProcReportDataSource* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bnw(ComObjectPtr* p0, ComProcReportDataSource* p1);
+	public static extern int QueryInterface(ComObjectPtr* p0, ComProcReportDataSource* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bop(MetabaseObjectPtr* p0, IUnknown* p1);
+	public static extern int QueryInterface(MetabaseObjectPtr* p0, IUnknown* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bpb(ComObjectPtr* p0, ComOracleConnection* p1);
+	public static extern int QueryInterface(ComObjectPtr* p0, ComOracleConnection* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void bpg(CoAdhocTheme* p0);
+	public static extern void DestroyCoAdhocTheme(CoAdhocTheme* p0);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bqo(MetabaseObjectPtr* p0, AdHocThemeMetabase* p1);
+	public static extern int QueryInterface(MetabaseObjectPtr* p0, AdHocThemeMetabase* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bqp(ComObjectPtr* p0, ComThemes* p1);
+	public static extern int QueryInterface(ComObjectPtr* p0, ComThemes* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bqq(ComObjectPtr* p0, ComAggTheme* p1);
+	public static extern int QueryInterface(ComObjectPtr* p0, ComAggTheme* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern int bro(ComObjectPtr* p0, ComAggThemes* p1);
+	public static extern int QueryInterface(ComObjectPtr* p0, ComAggThemes* p1);
 }

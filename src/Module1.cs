@@ -818,7 +818,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static bool ShouldSkipNativeExit()
 	{
-		return (ana() && !ExitCallbackPending) || (anb() && !StartupPending && __native_startup_state == __enative_startup_state.uninitialized);
+		return (HasExitCallbacks() && !ExitCallbackPending) || (HasNativeStartup() && !StartupPending && __native_startup_state == __enative_startup_state.uninitialized);
 	}
 
 	internal static void ClearAppDomainExitFlag()
@@ -863,7 +863,7 @@ internal unsafe partial class Module1
 	internal static void ReportDefaultAppDomainFailure(LanguageSupport* i)
 	{
 		SetGcHandleTarget((GcStringRoot*)i, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		ane();
+		InitializeDefaultAppDomain();
 	}
 
 	[DebuggerStepThrough]
@@ -908,7 +908,7 @@ internal unsafe partial class Module1
 			_app_exit_callback();
 			if (i)
 			{
-				anv();
+				RunFinalNativeTeardown();
 			}
 		}
 	}
@@ -923,7 +923,7 @@ internal unsafe partial class Module1
 			InvokeAppExitCallback();
 			if (s)
 			{
-				anv();
+				RunFinalNativeTeardown();
 			}
 		}
 		catch (Exception p)
@@ -956,7 +956,7 @@ internal unsafe partial class Module1
 				Interlocked.Increment(ref ActiveDomainCount);
 				p = true;
 			}
-			ans(i);
+			InitializeNativeModule(i);
 		}
 		catch (Exception s)
 		{
@@ -1031,7 +1031,7 @@ internal unsafe partial class Module1
 	[DebuggerStepThrough]
 	internal static bool HasLockObject()
 	{
-		return aop() != null;
+		return GetLockObject() != null;
 	}
 
 	[DebuggerStepThrough]
@@ -1041,7 +1041,7 @@ internal unsafe partial class Module1
 		{
 			object @do = new object();
 			ManagedHandleCookie = null;
-			aoo(@do);
+			SetLockObject(@do);
 			StartupRefCount = 0;
 		}
 		StartupRefCount++;
@@ -1053,7 +1053,7 @@ internal unsafe partial class Module1
 		bool result = false;
 		if (HasLockObject())
 		{
-			Monitor.Enter(aop());
+			Monitor.Enter(GetLockObject());
 			result = true;
 		}
 		return result;
@@ -1065,7 +1065,7 @@ internal unsafe partial class Module1
 		bool result = false;
 		if (HasLockObject())
 		{
-			Monitor.Exit(aop());
+			Monitor.Exit(GetLockObject());
 			result = true;
 		}
 		return result;
@@ -1084,7 +1084,7 @@ internal unsafe partial class Module1
 		StartupRefCount--;
 		if (StartupRefCount == 0)
 		{
-			aoq();
+			DestroyLockObject();
 		}
 	}
 
@@ -1095,9 +1095,9 @@ internal unsafe partial class Module1
 		if (EnsureAndCheckLock() == true)
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
-			ll = (delegate*<void>*)_encode_pointer((void*)intPtr);
-			lm = ll;
-			lk = 32u;
+			__onexitbegin_m = (delegate*<void>*)_encode_pointer((void*)intPtr);
+			__onexitend_m = __onexitbegin_m;
+			__exit_list_size = 32u;
 			result = 1;
 		}
 		return result;
@@ -1197,12 +1197,12 @@ internal unsafe partial class Module1
 
 	internal static void DestroyDataSourcesMetabase(AdHocDataSourcesMetabase* i)
 	{
-		ape((CoAdhocDataSources*)i);
+		DestroyCoAdhocDataSources((CoAdhocDataSources*)i);
 	}
 
 	internal static void DestroyDataSourcesObject(DataSourcesObject* i)
 	{
-		ape((CoAdhocDataSources*)i);
+		DestroyCoAdhocDataSources((CoAdhocDataSources*)i);
 	}
 
 	/// <summary>
@@ -1213,7 +1213,7 @@ internal unsafe partial class Module1
 	internal static DataSourcePtr* AttachOracleDataSource(DataSourcePtr* i, CoAdhocOracleDataSource* p)
 	{
 		*(int*)i = 0;
-		int num = aus(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -1224,7 +1224,7 @@ internal unsafe partial class Module1
 	internal static DataSourcePtr* AttachExpReportDataSource(DataSourcePtr* i, CoAdhocExpReportDataSource* p)
 	{
 		*(int*)i = 0;
-		int num = auu(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -1235,7 +1235,7 @@ internal unsafe partial class Module1
 	internal static DataSourcePtr* AttachProcReportDataSource(DataSourcePtr* i, CoAdhocProcReportDataSource* p)
 	{
 		*(int*)i = 0;
-		int num = auw(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -1246,7 +1246,7 @@ internal unsafe partial class Module1
 	internal static DataSourcePtr* AttachP5SqlDataSource(DataSourcePtr* i, CoAdhocP5SqlDataSource* p)
 	{
 		*(int*)i = 0;
-		int num = auy(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -1257,7 +1257,7 @@ internal unsafe partial class Module1
 	internal static ConnectionPtr* AttachOracleConnection(ConnectionPtr* i, CoAdhocOracleConnection* p)
 	{
 		*(int*)i = 0;
-		int num = avc(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -1268,7 +1268,7 @@ internal unsafe partial class Module1
 	internal static ConnectionPtr* AttachMetabaseConnection(ConnectionPtr* i, CoAdhocMetabaseConnection* p)
 	{
 		*(int*)i = 0;
-		int num = ave(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -1279,7 +1279,7 @@ internal unsafe partial class Module1
 	internal static XmlElementPtr* AttachXmlElement(XmlElementPtr* i, IUnknown* p)
 	{
 		*(int*)i = 0;
-		int num = avf(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -1290,7 +1290,7 @@ internal unsafe partial class Module1
 	internal static MetabaseObjectPtr* AttachDataSourcesMetabase(MetabaseObjectPtr* i, AdHocDataSourcesMetabase* p)
 	{
 		*(int*)i = 0;
-		int num = avg(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -1301,7 +1301,7 @@ internal unsafe partial class Module1
 	internal static ComObjectPtr* AttachAggDataSources(ComObjectPtr* i, ComAggDataSources* p)
 	{
 		*(int*)i = 0;
-		int num = avi(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -1312,7 +1312,7 @@ internal unsafe partial class Module1
 	internal static ComObjectPtr* AttachComDataSources(ComObjectPtr* i, ComDataSources* p)
 	{
 		*(int*)i = 0;
-		int num = avj(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -1515,12 +1515,12 @@ internal unsafe partial class Module1
 
 	internal static void DestroyDataSourceParam(paramP5DataSource* i)
 	{
-		ayr((bsc_StringMap*)i);
+		DestroyStringMap((bsc_StringMap*)i);
 	}
 
 	internal static void DestroyLoggedParam(LoggedParam_t* i)
 	{
-		ayy((bsc_ColumnMap*)i);
+		DestroyColumnMap((bsc_ColumnMap*)i);
 	}
 
 	/// <summary>
@@ -1534,7 +1534,7 @@ internal unsafe partial class Module1
 
 	internal static void DestroySystemParam(paramAdhocSystemParam* i)
 	{
-		aze((bsc_SubTotalColumnMap*)i);
+		DestroySubTotalColumnMap((bsc_SubTotalColumnMap*)i);
 	}
 
 	internal static IPivotTable* GetPivotTableChecked(PivotTablePtr* i)
@@ -1720,7 +1720,7 @@ internal unsafe partial class Module1
 
 	internal static void DestroyStringMapNodeValue(StringMapAllocator* i, StringMapTree._Node* _Ptr)
 	{
-		bbd(_Ptr);
+		DestroyStringMapValue(_Ptr);
 	}
 
 	/// <summary>
@@ -1767,7 +1767,7 @@ internal unsafe partial class Module1
 	internal static MetabaseConnectionPtr* AttachMetabaseConnectionPtr(MetabaseConnectionPtr* i, CoAdhocMetabaseConnection* p)
 	{
 		*(int*)i = 0;
-		int num = bbf(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -1778,7 +1778,7 @@ internal unsafe partial class Module1
 	internal static ComObjectPtr* AttachAggMsSqlConnection(ComObjectPtr* i, ComAggMsSqlConnection* p)
 	{
 		*(int*)i = 0;
-		int num = bbg(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2093,7 +2093,7 @@ internal unsafe partial class Module1
 		{
 			if (ptr != null)
 			{
-				result = bdo(ptr, connectionDesc);
+				result = ConstructAccessorImpl(ptr, connectionDesc);
 			}
 			else
 			{
@@ -2120,7 +2120,7 @@ internal unsafe partial class Module1
 		AdhocMetabaseAccessorImpl.Impl* ptr = *(AdhocMetabaseAccessorImpl.Impl**)i;
 		if (ptr != null)
 		{
-			bdp(ptr);
+			DestroyAccessorImpl(ptr);
 			delete(ptr);
 		}
 	}
@@ -2188,7 +2188,7 @@ internal unsafe partial class Module1
 	internal static ComObjectPtr* AttachComP5SqlDataSource(ComObjectPtr* i, ComP5SqlDataSource* p)
 	{
 		*(int*)i = 0;
-		int num = bfo(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2205,7 +2205,7 @@ internal unsafe partial class Module1
 	internal static MsSqlConnectionPtr* AttachMsSqlConnection(MsSqlConnectionPtr* i, CoAdhocMsSqlConnection* p)
 	{
 		*(int*)i = 0;
-		int num = bgf(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2216,7 +2216,7 @@ internal unsafe partial class Module1
 	internal static ComObjectPtr* AttachAggMetabaseConnection(ComObjectPtr* i, ComAggMetabaseConnection* p)
 	{
 		*(int*)i = 0;
-		int num = bgg(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2233,7 +2233,7 @@ internal unsafe partial class Module1
 	internal static ComObjectPtr* AttachAggP5SqlDataSource(ComObjectPtr* i, ComAggP5SqlDataSource* p)
 	{
 		*(int*)i = 0;
-		int num = bgr(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2250,7 +2250,7 @@ internal unsafe partial class Module1
 	internal static OracleConnectionPtr* AttachOracleConnectionPtr(OracleConnectionPtr* i, CoAdhocOracleConnection* p)
 	{
 		*(int*)i = 0;
-		int num = bhi(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2261,7 +2261,7 @@ internal unsafe partial class Module1
 	internal static ComObjectPtr* AttachComMetabaseConnection(ComObjectPtr* i, ComMetabaseConnection* p)
 	{
 		*(int*)i = 0;
-		int num = bhj(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2278,7 +2278,7 @@ internal unsafe partial class Module1
 	internal static ComObjectPtr* AttachAggOracleConnection(ComObjectPtr* i, ComAggOracleConnection* p)
 	{
 		*(int*)i = 0;
-		int num = bhy(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2295,7 +2295,7 @@ internal unsafe partial class Module1
 	internal static ComObjectPtr* AttachComMsSqlConnection(ComObjectPtr* i, ComMsSqlConnection* p)
 	{
 		*(int*)i = 0;
-		int num = bje(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2332,7 +2332,7 @@ internal unsafe partial class Module1
 
 	internal static void ReleaseStdList(StdPointerList* i)
 	{
-		blp(i);
+		DestroyStdList(i);
 	}
 
 	/// <summary>
@@ -2417,12 +2417,12 @@ internal unsafe partial class Module1
 
 	internal static void DestroyReportMetabase(AdHocReportMetabase* i)
 	{
-		bjl((IAdHocReportImpl*)i);
+		DestroyAdHocReportImpl((IAdHocReportImpl*)i);
 	}
 
 	internal static void DestroyReportObject(ReportMetabaseObject* i)
 	{
-		bjl((IAdHocReportImpl*)i);
+		DestroyAdHocReportImpl((IAdHocReportImpl*)i);
 	}
 
 	internal static void FreeListNode(NativeNoOpWrapper* i, ComObjectPtr* _Ptr, uint __unnamed001)
@@ -2433,7 +2433,7 @@ internal unsafe partial class Module1
 	internal static DataSourcesPtr* AttachDataSources(DataSourcesPtr* i, CoAdhocDataSources* p)
 	{
 		*(int*)i = 0;
-		int num = bnm(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2444,7 +2444,7 @@ internal unsafe partial class Module1
 	internal static ThemesPtr* AttachThemes(ThemesPtr* i, CoAdhocThemes* p)
 	{
 		*(int*)i = 0;
-		int num = bno(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2455,7 +2455,7 @@ internal unsafe partial class Module1
 	internal static ThemePtr* AttachTheme(ThemePtr* i, CoAdhocTheme* p)
 	{
 		*(int*)i = 0;
-		int num = bnq(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2466,7 +2466,7 @@ internal unsafe partial class Module1
 	internal static MetabaseObjectPtr* AttachReportMetabase(MetabaseObjectPtr* i, AdHocReportMetabase* p)
 	{
 		*(int*)i = 0;
-		int num = bns(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2477,7 +2477,7 @@ internal unsafe partial class Module1
 	internal static ComObjectPtr* AttachAggProcReportDataSource(ComObjectPtr* i, ComAggProcReportDataSource* p)
 	{
 		*(int*)i = 0;
-		int num = bnv(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2488,7 +2488,7 @@ internal unsafe partial class Module1
 	internal static ComObjectPtr* AttachComProcReportDataSource(ComObjectPtr* i, ComProcReportDataSource* p)
 	{
 		*(int*)i = 0;
-		int num = bnw(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2516,13 +2516,13 @@ internal unsafe partial class Module1
 
 	internal static bool BstrEquals(_bstr_t* i, _bstr_t* str)
 	{
-		return bbj(i, str) == 0;
+		return CompareBstr(i, str) == 0;
 	}
 
 	internal static MetabaseObjectPtr* AttachMetabaseObject(MetabaseObjectPtr* i, IUnknown* p)
 	{
 		*(int*)i = 0;
-		int num = bop(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2539,7 +2539,7 @@ internal unsafe partial class Module1
 	internal static ComObjectPtr* AttachComOracleConnection(ComObjectPtr* i, ComOracleConnection* p)
 	{
 		*(int*)i = 0;
-		int num = bpb(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2560,18 +2560,18 @@ internal unsafe partial class Module1
 
 	internal static void ReleaseThemeMetabase(AdHocThemeMetabase* i)
 	{
-		bpg((CoAdhocTheme*)i);
+		DestroyCoAdhocTheme((CoAdhocTheme*)i);
 	}
 
 	internal static void DestroyThemeObject(ThemeObject* i)
 	{
-		bpg((CoAdhocTheme*)i);
+		DestroyCoAdhocTheme((CoAdhocTheme*)i);
 	}
 
 	internal static MetabaseObjectPtr* AttachThemeMetabase(MetabaseObjectPtr* i, AdHocThemeMetabase* p)
 	{
 		*(int*)i = 0;
-		int num = bqo(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2582,7 +2582,7 @@ internal unsafe partial class Module1
 	internal static ComObjectPtr* AttachComThemes(ComObjectPtr* i, ComThemes* p)
 	{
 		*(int*)i = 0;
-		int num = bqp(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2593,7 +2593,7 @@ internal unsafe partial class Module1
 	internal static ComObjectPtr* AttachAggTheme(ComObjectPtr* i, ComAggTheme* p)
 	{
 		*(int*)i = 0;
-		int num = bqq(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2610,7 +2610,7 @@ internal unsafe partial class Module1
 	internal static ComObjectPtr* AttachAggThemes(ComObjectPtr* i, ComAggThemes* p)
 	{
 		*(int*)i = 0;
-		int num = bro(i, p);
+		int num = QueryInterface(i, p);
 		if (num < 0 && num != -2147467262)
 		{
 			_com_issue_error(num);
@@ -2638,7 +2638,7 @@ internal unsafe partial class Module1
 
 	internal static void RegisterNativeExit()
 	{
-		_atexit_m(&bse);
+		_atexit_m(&RunNativeExit);
 	}
 
 	[DebuggerStepThrough]
