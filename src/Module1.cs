@@ -112,11 +112,11 @@ internal unsafe partial class Module1
 	
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern custom_allocator* ConstructNativeString(custom_allocator* p0, custom_allocator* p1);
+	public static extern NativeString* ConstructNativeString(NativeString* p0, NativeString* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void DestroyNativeString(custom_allocator* p0);
+	public static extern void DestroyNativeString(NativeString* p0);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -305,7 +305,7 @@ internal unsafe partial class Module1
 	
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern custom_allocator* ConstructNativeString(custom_allocator* p0, sbyte* p1);
+	public static extern NativeString* ConstructNativeString(NativeString* p0, sbyte* p1);
 	
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1162,20 +1162,20 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeManagedHandle(GcHandleCopyWrapper* i)
+	internal static void FreeManagedHandle(DataSourcesHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		s.Free();
 		*(int*)i = 0;
 	}
 
-	internal static P5DataSources GetDataSources(GcHandleCopyWrapper* i)
+	internal static P5DataSources GetDataSources(DataSourcesHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		return (P5DataSources)s.Target;
 	}
 
-	internal static P5DataSources GetDataSourcesCopy(GcHandleCopyWrapper* i)
+	internal static P5DataSources GetDataSourcesCopy(DataSourcesHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		return (P5DataSources)s.Target;
@@ -1321,7 +1321,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeMsSqlConnectionHandle(GcHandleSlotU* i)
+	internal static void FreeMsSqlConnectionHandle(MsSqlConnectionHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		s.Free();
@@ -1329,7 +1329,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeOracleConnectionHandle(GcHandleSlotV* i)
+	internal static void FreeOracleConnectionHandle(OracleConnectionHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		s.Free();
@@ -1337,7 +1337,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeMetabaseConnectionHandle(GcHandleSlotW* i)
+	internal static void FreeMetabaseConnectionHandle(MetabaseConnectionHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		s.Free();
@@ -1345,7 +1345,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeMsSqlDataSourceHandle(GcHandleSlotP* i)
+	internal static void FreeMsSqlDataSourceHandle(MsSqlDataSourceHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		s.Free();
@@ -1353,7 +1353,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeOracleDataSourceHandle(GcHandleSlotQ* i)
+	internal static void FreeOracleDataSourceHandle(OracleDataSourceHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		s.Free();
@@ -1361,7 +1361,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeExpReportDataSourceHandle(GcHandleSlotR* i)
+	internal static void FreeExpReportDataSourceHandle(ExpReportDataSourceHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		s.Free();
@@ -1369,7 +1369,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeProcReportDataSourceHandle(GcHandleSlotS* i)
+	internal static void FreeProcReportDataSourceHandle(ProcReportDataSourceHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		s.Free();
@@ -1377,7 +1377,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeSqlDataSourceHandle(GcHandleSlotT* i)
+	internal static void FreeSqlDataSourceHandle(SqlDataSourceHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		s.Free();
@@ -1547,7 +1547,7 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static P5ExpReportDataSource GetExpReportDataSourceTarget(GcHandleSlotR* i)
+	internal static P5ExpReportDataSource GetExpReportDataSourceTarget(ExpReportDataSourceHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		return (P5ExpReportDataSource)s.Target;
@@ -2179,7 +2179,7 @@ internal unsafe partial class Module1
 		return tagAdhocMetabaseDriver.amdMsSql;
 	}
 
-	internal static AdhocMetabaseConnection GetMetabaseConnectionTarget(GcHandleSlotW* i)
+	internal static AdhocMetabaseConnection GetMetabaseConnectionTarget(MetabaseConnectionHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		return (AdhocMetabaseConnection)s.Target;
@@ -2196,7 +2196,7 @@ internal unsafe partial class Module1
 		return i;
 	}
 
-	internal static P5MsSqlDataSource GetMsSqlDataSourceTarget(GcHandleSlotP* i)
+	internal static P5MsSqlDataSource GetMsSqlDataSourceTarget(MsSqlDataSourceHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		return (P5MsSqlDataSource)s.Target;
@@ -2224,7 +2224,7 @@ internal unsafe partial class Module1
 		return i;
 	}
 
-	internal static AdhocOracleConnection GetOracleConnectionTarget(GcHandleSlotV* i)
+	internal static AdhocOracleConnection GetOracleConnectionTarget(OracleConnectionHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		return (AdhocOracleConnection)s.Target;
@@ -2241,7 +2241,7 @@ internal unsafe partial class Module1
 		return i;
 	}
 
-	internal static P5OracleDataSource GetOracleDataSourceTarget(GcHandleSlotQ* i)
+	internal static P5OracleDataSource GetOracleDataSourceTarget(OracleDataSourceHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		return (P5OracleDataSource)s.Target;
@@ -2269,7 +2269,7 @@ internal unsafe partial class Module1
 		return i;
 	}
 
-	internal static P5SqlDataSource GetSqlDataSourceTarget(GcHandleSlotT* i)
+	internal static P5SqlDataSource GetSqlDataSourceTarget(SqlDataSourceHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		return (P5SqlDataSource)s.Target;
@@ -2286,7 +2286,7 @@ internal unsafe partial class Module1
 		return i;
 	}
 
-	internal static P5ProcReportDataSource GetProcReportDataSourceTarget(GcHandleSlotS* i)
+	internal static P5ProcReportDataSource GetProcReportDataSourceTarget(ProcReportDataSourceHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		return (P5ProcReportDataSource)s.Target;
@@ -2304,14 +2304,14 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeThemeHandle(GcHandleSlotK* i)
+	internal static void FreeThemeHandle(ThemeHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		s.Free();
 		*(int*)i = 0;
 	}
 
-	internal static AdhocTheme GetAdhocThemeTarget(GcHandleSlotK* i)
+	internal static AdhocTheme GetAdhocThemeTarget(ThemeHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		return (AdhocTheme)s.Target;
@@ -2350,7 +2350,7 @@ internal unsafe partial class Module1
 		return p;
 	}
 
-	internal static GcHandleSlotI* AllocReportHandle(GcHandleSlotI* i, P5AdhocReport t)
+	internal static ReportHandle* AllocReportHandle(ReportHandle* i, P5AdhocReport t)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc(t);
 		*(int*)i = (int)intPtr.ToPointer();
@@ -2358,20 +2358,20 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeReportHandle(GcHandleSlotI* i)
+	internal static void FreeReportHandle(ReportHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		s.Free();
 		*(int*)i = 0;
 	}
 
-	internal static P5AdhocReport GetReportTarget(GcHandleSlotI* i)
+	internal static P5AdhocReport GetReportTarget(ReportHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		return (P5AdhocReport)s.Target;
 	}
 
-	internal static P5AdhocReport GetReportTargetCopy(GcHandleSlotI* i)
+	internal static P5AdhocReport GetReportTargetCopy(ReportHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		return (P5AdhocReport)s.Target;
@@ -2425,7 +2425,7 @@ internal unsafe partial class Module1
 		DestroyAdHocReportImpl((IAdHocReportImpl*)i);
 	}
 
-	internal static void FreeListNode(NativeNoOpWrapper* i, ComObjectPtr* _Ptr, uint __unnamed001)
+	internal static void FreeListNode(StdPointerListAllocator* i, ComObjectPtr* _Ptr, uint __unnamed001)
 	{
 		delete(_Ptr);
 	}
@@ -2497,7 +2497,7 @@ internal unsafe partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static void FreeThemesHandle(GcHandleSlotX* i)
+	internal static void FreeThemesHandle(ThemesHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		s.Free();
@@ -2530,7 +2530,7 @@ internal unsafe partial class Module1
 		return i;
 	}
 
-	internal static AdhocMsSqlConnection GetMsSqlConnectionTarget(GcHandleSlotU* i)
+	internal static AdhocMsSqlConnection GetMsSqlConnectionTarget(MsSqlConnectionHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		return (AdhocMsSqlConnection)s.Target;
@@ -2547,7 +2547,7 @@ internal unsafe partial class Module1
 		return i;
 	}
 
-	internal static AdhocTheme GetThemeTarget(GcHandleSlotK* i)
+	internal static AdhocTheme GetThemeTarget(ThemeHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		return (AdhocTheme)s.Target;
@@ -2601,7 +2601,7 @@ internal unsafe partial class Module1
 		return i;
 	}
 
-	internal static AdhocThemes GetThemesTarget(GcHandleSlotX* i)
+	internal static AdhocThemes GetThemesTarget(ThemesHandle* i)
 	{
 		GCHandle s = (GCHandle)new IntPtr(*(int*)i);
 		return (AdhocThemes)s.Target;
@@ -2719,7 +2719,7 @@ internal unsafe partial class Module1
 		*(int*)((nint)i + 12) = 0;
 	}
 
-	internal static void FreeElement(NativeNoOpHandle* i, CPiXmlDomElement* _Ptr, uint __unnamed001)
+	internal static void FreeElement(XmlElementAllocator* i, CPiXmlDomElement* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
@@ -2749,7 +2749,7 @@ internal unsafe partial class Module1
 	/// Copy-constructs in place only when the slot is non-null. The two-argument delete on failure
 	/// is the placement form, which does nothing.
 	/// </summary>
-	internal static void ConstructElementAt(NativeNoOpHandle* i, CPiXmlDomElement* _Ptr, CPiXmlDomElement* _Val)
+	internal static void ConstructElementAt(XmlElementAllocator* i, CPiXmlDomElement* _Ptr, CPiXmlDomElement* _Val)
 	{
 		void* ptr = (void*)_Ptr;
 		CPiXmlDomElement* _Ptr2 = _Ptr;

@@ -339,12 +339,12 @@ internal struct CStringW
 }
 
 [NativeCppClass]
-internal struct custom_allocator
+internal struct DataSourcePtr
 {
 }
 
 [NativeCppClass]
-internal struct DataSourcePtr
+internal struct DataSourcesHandle
 {
 }
 
@@ -383,7 +383,7 @@ internal struct EXmlAdhocError
 }
 
 [NativeCppClass]
-internal struct GcHandleCopyWrapper
+internal struct ExpReportDataSourceHandle
 {
 }
 
@@ -399,61 +399,6 @@ internal struct GcHandleSlotB
 
 [NativeCppClass]
 internal struct GcHandleSlotC
-{
-}
-
-[NativeCppClass]
-internal struct GcHandleSlotI
-{
-}
-
-[NativeCppClass]
-internal struct GcHandleSlotK
-{
-}
-
-[NativeCppClass]
-internal struct GcHandleSlotP
-{
-}
-
-[NativeCppClass]
-internal struct GcHandleSlotQ
-{
-}
-
-[NativeCppClass]
-internal struct GcHandleSlotR
-{
-}
-
-[NativeCppClass]
-internal struct GcHandleSlotS
-{
-}
-
-[NativeCppClass]
-internal struct GcHandleSlotT
-{
-}
-
-[NativeCppClass]
-internal struct GcHandleSlotU
-{
-}
-
-[NativeCppClass]
-internal struct GcHandleSlotV
-{
-}
-
-[NativeCppClass]
-internal struct GcHandleSlotW
-{
-}
-
-[NativeCppClass]
-internal struct GcHandleSlotX
 {
 }
 
@@ -598,6 +543,11 @@ internal struct LogonDataPtr
 }
 
 [NativeCppClass]
+internal struct MetabaseConnectionHandle
+{
+}
+
+[NativeCppClass]
 internal struct MetabaseConnectionPtr
 {
 }
@@ -623,7 +573,17 @@ internal struct MetabasePtr
 }
 
 [NativeCppClass]
+internal struct MsSqlConnectionHandle
+{
+}
+
+[NativeCppClass]
 internal struct MsSqlConnectionPtr
+{
+}
+
+[NativeCppClass]
+internal struct MsSqlDataSourceHandle
 {
 }
 
@@ -633,17 +593,22 @@ internal struct NativeBlockWrapper
 }
 
 [NativeCppClass]
-internal struct NativeNoOpHandle
+internal struct NativeString
 {
 }
 
 [NativeCppClass]
-internal struct NativeNoOpWrapper
+internal struct OracleConnectionHandle
 {
 }
 
 [NativeCppClass]
 internal struct OracleConnectionPtr
+{
+}
+
+[NativeCppClass]
+internal struct OracleDataSourceHandle
 {
 }
 
@@ -673,6 +638,16 @@ internal struct PostRawDllMain
 }
 
 [NativeCppClass]
+internal struct ProcReportDataSourceHandle
+{
+}
+
+[NativeCppClass]
+internal struct ReportHandle
+{
+}
+
+[NativeCppClass]
 internal struct ReportMetabaseObject
 {
 }
@@ -683,7 +658,17 @@ internal struct ReportNativePtr
 }
 
 [NativeCppClass]
+internal struct SqlDataSourceHandle
+{
+}
+
+[NativeCppClass]
 internal struct StdPointerList
+{
+}
+
+[NativeCppClass]
+internal struct StdPointerListAllocator
 {
 }
 
@@ -766,12 +751,22 @@ internal struct TemporaryDirectory
 }
 
 [NativeCppClass]
+internal struct ThemeHandle
+{
+}
+
+[NativeCppClass]
 internal struct ThemeObject
 {
 }
 
 [NativeCppClass]
 internal struct ThemePtr
+{
+}
+
+[NativeCppClass]
+internal struct ThemesHandle
 {
 }
 
@@ -817,6 +812,11 @@ internal struct XmlDomNodePtr
 
 [NativeCppClass]
 internal struct XmlDomTextBase
+{
+}
+
+[NativeCppClass]
+internal struct XmlElementAllocator
 {
 }
 
