@@ -1152,7 +1152,7 @@ internal unsafe partial class Module1
 	/// A non-zero second argument always raises the error; otherwise the result is true when the
 	/// stored interface pointer is non-zero.
 	/// </summary>
-	internal static bool IsNullComPointer(XmlElementPtr* i, int @null)
+	internal static bool IsNotNullComPointer(XmlElementPtr* i, int @null)
 	{
 		if (@null != 0)
 		{
@@ -1498,7 +1498,7 @@ internal unsafe partial class Module1
 	/// Compares the GUID as four 32-bit words against one fixed value and returns 1 on a match, 0
 	/// otherwise.
 	/// </summary>
-	internal static int IsNullGuid(_GUID* rguid1)
+	internal static int InlineIsEqualUnknown(_GUID* rguid1)
 	{
 		int result = ((*(int*)rguid1 == 0 && *(int*)((nint)rguid1 + 4) == 0 && *(int*)((nint)rguid1 + 8) == 192 && *(int*)((nint)rguid1 + 12) == 1174405120) ? 1 : 0);
 		return result;
@@ -2398,9 +2398,9 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Despite its name, this returns true when the iterators differ.
+	/// Returns true when the iterators differ.
 	/// </summary>
-	internal static bool IteratorsEqual(StdPointerListIteratorBase* i, StdPointerListIteratorBase* _Right)
+	internal static bool IteratorsDiffer(StdPointerListIteratorBase* i, StdPointerListIteratorBase* _Right)
 	{
 		return *(int*)i != *(int*)_Right;
 	}
