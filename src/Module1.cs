@@ -766,7 +766,7 @@ internal unsafe partial class Module1
 
 	internal static PostRawDllMain* RunRawDllMainStart(PostRawDllMain* i)
 	{
-		RawDllMain((HINSTANCE__*)null, 1u, (void*)null);
+		RawDllMain(null, 1u, null);
 		return i;
 	}
 
@@ -776,13 +776,13 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void RunRawDllMainWithExit()
 	{
-		RawDllMain((HINSTANCE__*)null, 1u, (void*)null);
+		RawDllMain(null, 1u, null);
 		_atexit_m(&RunRawDllMainExit);
 	}
 
 	internal static void RunRawDllMainExit()
 	{
-		RawDllMain((HINSTANCE__*)null, 0u, (void*)null);
+		RawDllMain(null, 0u, null);
 	}
 
 	/// <summary>
@@ -973,7 +973,7 @@ internal unsafe partial class Module1
 			{
 				FinishAppDomainUnload(i, null);
 			}
-			ThrowModuleLoadException(GetGcHandleTarget((GcStringRoot*)i), (Exception)null);
+			ThrowModuleLoadException(GetGcHandleTarget((GcStringRoot*)i), null);
 		}
 	}
 
@@ -1500,8 +1500,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int InlineIsEqualUnknown(_GUID* rguid1)
 	{
-		int result = ((*(int*)rguid1 == 0 && *(int*)((nint)rguid1 + 4) == 0 && *(int*)((nint)rguid1 + 8) == 192 && *(int*)((nint)rguid1 + 12) == 1174405120) ? 1 : 0);
-		return result;
+		return (*(int*)rguid1 == 0 && *(int*)((nint)rguid1 + 4) == 0 && *(int*)((nint)rguid1 + 8) == 192 && *(int*)((nint)rguid1 + 12) == 1174405120) ? 1 : 0;
 	}
 
 	/// <summary>
@@ -1509,8 +1508,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int InlineIsEqualGUID(_GUID* rguid1, _GUID* rguid2)
 	{
-		int result = ((*(int*)rguid1 == *(int*)rguid2 && *(int*)((nint)rguid1 + 4) == *(int*)((nint)rguid2 + 4) && *(int*)((nint)rguid1 + 8) == *(int*)((nint)rguid2 + 8) && *(int*)((nint)rguid1 + 12) == *(int*)((nint)rguid2 + 12)) ? 1 : 0);
-		return result;
+		return (*(int*)rguid1 == *(int*)rguid2 && *(int*)((nint)rguid1 + 4) == *(int*)((nint)rguid2 + 4) && *(int*)((nint)rguid1 + 8) == *(int*)((nint)rguid2 + 8) && *(int*)((nint)rguid1 + 12) == *(int*)((nint)rguid2 + 12)) ? 1 : 0;
 	}
 
 	internal static void DestroyDataSourceParam(paramP5DataSource* i)
@@ -1849,8 +1847,7 @@ internal unsafe partial class Module1
 		{
 			return -1;
 		}
-		int result = ((num != num2) ? 1 : 0);
-		return result;
+		return (num != num2) ? 1 : 0;
 	}
 
 	/// <summary>
@@ -1972,8 +1969,7 @@ internal unsafe partial class Module1
 
 	internal static bool IsTrueVariant(ValueType managed)
 	{
-		bool value = true;
-		return (bool)managed == value;
+		return (bool)managed;
 	}
 
 	/// <summary>
@@ -1986,8 +1982,7 @@ internal unsafe partial class Module1
 		{
 			num = ~num;
 		}
-		short result = (short)num;
-		return result;
+		return (short)num;
 	}
 
 	internal static ValueType BoolToValueType(bool unmanaged)
@@ -2023,12 +2018,7 @@ internal unsafe partial class Module1
 		case 5:
 			return DataType.Real;
 		}
-		object[] @params = new object[2]
-		{
-			"Unsupported variant type:",
-			(int)dbType
-		};
-		AdhocError.Throw(@params);
+		AdhocError.Throw("Unsupported variant type:", (int)dbType);
 		return DataType.Str;
 	}
 
@@ -2159,8 +2149,7 @@ internal unsafe partial class Module1
 	{
 		if (@unmanaged != tagAdhocMetabaseDriver.amdMsSql)
 		{
-			P5MetabaseDriver result = ((@unmanaged == tagAdhocMetabaseDriver.amdOracle) ? P5MetabaseDriver.Oracle : P5MetabaseDriver.MSSQL);
-			return result;
+			return (@unmanaged == tagAdhocMetabaseDriver.amdOracle) ? P5MetabaseDriver.Oracle : P5MetabaseDriver.MSSQL;
 		}
 		return P5MetabaseDriver.MSSQL;
 	}
@@ -2173,8 +2162,7 @@ internal unsafe partial class Module1
 	{
 		if (@managed != 0)
 		{
-			tagAdhocMetabaseDriver result = ((@managed == P5MetabaseDriver.Oracle) ? tagAdhocMetabaseDriver.amdOracle : tagAdhocMetabaseDriver.amdUndef);
-			return result;
+			return (@managed == P5MetabaseDriver.Oracle) ? tagAdhocMetabaseDriver.amdOracle : tagAdhocMetabaseDriver.amdUndef;
 		}
 		return tagAdhocMetabaseDriver.amdMsSql;
 	}
