@@ -1039,9 +1039,8 @@ internal unsafe partial class Module1
 	{
 		if (!HasLockObject())
 		{
-			object @do = new object();
 			ManagedHandleCookie = null;
-			SetLockObject(@do);
+			SetLockObject(new object());
 			StartupRefCount = 0;
 		}
 		StartupRefCount++;
@@ -1092,7 +1091,7 @@ internal unsafe partial class Module1
 	internal static int _initatexit_m()
 	{
 		int result = 0;
-		if (EnsureAndCheckLock() == true)
+		if (EnsureAndCheckLock())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
 			__onexitbegin_m = (delegate*<void>*)_encode_pointer((void*)intPtr);
@@ -1106,7 +1105,7 @@ internal unsafe partial class Module1
 	[DebuggerStepThrough]
 	internal static int _initatexit_app_domain()
 	{
-		if (EnsureAndCheckLock() == true)
+		if (EnsureAndCheckLock())
 		{
 			IntPtr intPtr = Marshal.AllocHGlobal(128);
 			__onexitbegin_app_domain = (delegate*<void>*)_encode_pointer((void*)intPtr);
@@ -2739,8 +2738,6 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void ConstructElementAt(XmlElementAllocator* i, CPiXmlDomElement* _Ptr, CPiXmlDomElement* _Val)
 	{
-		void* ptr = (void*)_Ptr;
-		CPiXmlDomElement* _Ptr2 = _Ptr;
 		bool flag = false;
 		try
 		{
@@ -2754,7 +2751,7 @@ internal unsafe partial class Module1
 		{
 			if (!flag)
 			{
-				delete((void*)_Ptr2, ptr);
+				delete(_Ptr, _Ptr);
 			}
 		}
 	}
